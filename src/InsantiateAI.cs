@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class InsantiateAI : MonoBehaviour {
+
+	/// <summary>
+	/// The enemies that the level asks to shoot.
+	/// </summary>
+	public static int DeadCount;
+}
