@@ -37,8 +37,7 @@ public class MapSelection : MonoBehaviour {
 		// A missing key reads as 0, so before any choice no preview is shown, the title keeps its
 		// scene value and all four buttons stay normal.
 		if(PlayerPrefs.GetInt ("counter") == 1){
-			// Update never sets a flag true; only the Map1..Map4 handlers do, so after a restart
-			// the flags stay false even though the stored map shows.
+			isMap1 = true;
 			isMap2 = false;
 			isMap3 = false;
 			isMap4 = false;
@@ -55,6 +54,7 @@ public class MapSelection : MonoBehaviour {
 		// Each branch checks the stored value separately, so exactly one button is highlighted for
 		// values 1 to 4 and none for anything else.
 		if(PlayerPrefs.GetInt ("counter") == 2){
+			isMap2 = true;
 			isMap1 = false;
 			isMap3 = false;
 			isMap4 = false;
@@ -69,6 +69,7 @@ public class MapSelection : MonoBehaviour {
 			Map2_Button.color = normal;
 		}
 		if(PlayerPrefs.GetInt ("counter") == 3){
+			isMap3 = true;
 			isMap2 = false;
 			isMap1 = false;
 			isMap4 = false;
@@ -83,6 +84,7 @@ public class MapSelection : MonoBehaviour {
 			Map3_Button.color = normal;
 		}
 		if(PlayerPrefs.GetInt ("counter") == 4){
+			isMap4 = true;
 			isMap2 = false;
 			isMap3 = false;
 			isMap1 = false;

@@ -3,8 +3,7 @@ using UnityEngine;
 public class bombTrigger : MonoBehaviour 
 {
 	/// <summary>
-	/// Static, so shared by every bombTrigger; Start resets bomb_Counter and isBombPicked but
-	/// leaves Flesh_Counter counting.
+	/// Static, so shared by every bombTrigger; Start resets all three for the level's new play.
 	/// </summary>
 	public static int bomb_Counter;
 	public static int Flesh_Counter;
@@ -16,6 +15,7 @@ public class bombTrigger : MonoBehaviour
 	void Start () 
 	{
 		bomb_Counter = 0;
+		Flesh_Counter = 0;
 
 		isBombPicked = false;
 	}//void Start () 
