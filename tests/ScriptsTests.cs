@@ -74,11 +74,11 @@ public class ScriptsTests
 	}
 
 	[Theory]
-	[InlineData(true, false, "       Hostage Rescue\nHi commando Shoot 5 Enemy and take rescue of  2 Hostage in 4 minuts.")]
-	[InlineData(false, false, "       Level Mode\nHi commando Shoot 5 Enemy in 4 minuts.")]
-	public void BriefingTellsTheMode(bool hostage, bool bomb, string text)
+	[InlineData(true, "       Hostage Rescue\nHi commando Shoot 5 Enemy and take rescue of  2 Hostage in 4 minuts.")]
+	[InlineData(false, "       Level Mode\nHi commando Shoot 5 Enemy in 4 minuts.")]
+	public void BriefingTellsTheMode(bool hostage, string text)
 	{
-		(MissionSelect.isHosatge, MissionSelect.isbombsDisposal) = (hostage, bomb);
+		(MissionSelect.isHosatge, MissionSelect.isbombsDisposal) = (hostage, false);
 		(InsantiateAI.DeadCount, HostageInsantiate.SpawnCount, DisplayTimer.minutes) = (5, 2, 4);
 		Assert.Equal(text, new Scene(2).Briefing.des_text.text);
 	}
