@@ -119,7 +119,7 @@ public class Scene
 			return "title=" + Map.Map_tite.text + " preview=" + Which(maps, i => Previews[i].activeSelf)
 				+ " highlighted=" + Which(maps, i => Buttons[i].color.Equals(Map.highlighted))
 				+ $" isMap={Map.isMap1},{Map.isMap2},{Map.isMap3},{Map.isMap4} Level_text={Mode.Level_text.activeSelf}"
-				+ $" clip={Mode.audio_source.isPlaying} isHosatge={MissionSelect.isHosatge} isLevelMode={MissionSelect.isLevelMode}"
+				+ $" clip={Mode.audio_source.isPlaying} isHostage={MissionSelect.isHostage} isLevelMode={MissionSelect.isLevelMode}"
 				+ $" isbombsDisposal={MissionSelect.isbombsDisposal} level={Application.loadedLevel}";
 		return (Briefing.desPannel.activeSelf ? "briefing=\"" + Briefing.des_text.text.Trim().Replace("\n", " | ") + "\" " : "")
 			+ $"timeScale={Time.timeScale} icon={Which(weapons, i => Icons[i].activeSelf)} bomb_Counter={bombTrigger.bomb_Counter}"

@@ -17,7 +17,7 @@ public class MissionObjective : MonoBehaviour {
 			des_text.text="      Desfuse Bombs\n"+"Hi commando Shoot "+ InsantiateAI.DeadCount+" Enemy and "+
 				"defuse "+bombsInsantiate.SpawnCount+" bombs "+
 				"in "+DisplayTimer.minutes+" minuts.";
-		}else if(MissionSelect.isHosatge==true){	
+		}else if(MissionSelect.isHostage==true){	
 			des_text.text="       Hostage Rescue\n"+"Hi commando Shoot "+ InsantiateAI.DeadCount+" Enemy and "+
 				"take rescue of  "+ HostageInsantiate.SpawnCount+ " Hostage "+
 				"in "+DisplayTimer.minutes+" minuts.";

@@ -7,7 +7,7 @@ public class MissionSelect : MonoBehaviour {
 	/// <summary>
 	/// Static so the chosen mode survives Application.LoadLevel for MissionObjective to read.
 	/// </summary>
-	public static bool isHosatge;
+	public static bool isHostage;
 	public static bool isLevelMode;
 	public static bool isbombsDisposal;
 
@@ -28,14 +28,14 @@ public class MissionSelect : MonoBehaviour {
 	/// </summary>
 	void Start () {
 		Level_text.SetActive(false);
-		isHosatge=false;
+		isHostage=false;
 		isLevelMode=false;
 		isbombsDisposal=false;
 	}
 
 	public void hostage(){
 		Level_text.SetActive(true);
-		isHosatge=true;
+		isHostage=true;
 		Play_clip();
 		Application.LoadLevel(2);
 

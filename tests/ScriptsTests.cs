@@ -40,24 +40,24 @@ public class ScriptsTests
 	[Fact]
 	public void BombModeLoadsTheLevel()
 	{
-		MissionSelect.isHosatge = MissionSelect.isLevelMode = true;
+		MissionSelect.isHostage = MissionSelect.isLevelMode = true;
 		Scene menu = new Scene(0);
 		menu.Root.SendMessage("bomb");
 		Assert.True(MissionSelect.isbombsDisposal);
-		Assert.False(MissionSelect.isHosatge || MissionSelect.isLevelMode);
+		Assert.False(MissionSelect.isHostage || MissionSelect.isLevelMode);
 		Assert.True(menu.Mode.Level_text.activeSelf);
 		Assert.True(menu.Mode.audio_source.isPlaying);
 		Assert.Equal(2, Application.loadedLevel);
 
 		new Scene(0).Root.SendMessage("Back_menu");
 		Assert.Equal(0, Application.loadedLevel);
-		Assert.False(MissionSelect.isbombsDisposal || MissionSelect.isHosatge || MissionSelect.isLevelMode);
+		Assert.False(MissionSelect.isbombsDisposal || MissionSelect.isHostage || MissionSelect.isLevelMode);
 	}
 
 	[Fact]
 	public void BriefingPausesUntilTheMissionStarts()
 	{
-		(MissionSelect.isbombsDisposal, MissionSelect.isHosatge) = (true, false);
+		(MissionSelect.isbombsDisposal, MissionSelect.isHostage) = (true, false);
 		(InsantiateAI.DeadCount, bombsInsantiate.SpawnCount, DisplayTimer.minutes) = (5, 3, 4);
 		Scene level = new Scene(2);
 		Assert.True(level.Briefing.desPannel.activeSelf);
@@ -78,7 +78,7 @@ public class ScriptsTests
 	[InlineData(false, "       Level Mode\nHi commando Shoot 5 Enemy in 4 minuts.")]
 	public void BriefingTellsTheMode(bool hostage, string text)
 	{
-		(MissionSelect.isHosatge, MissionSelect.isbombsDisposal) = (hostage, false);
+		(MissionSelect.isHostage, MissionSelect.isbombsDisposal) = (hostage, false);
 		(InsantiateAI.DeadCount, HostageInsantiate.SpawnCount, DisplayTimer.minutes) = (5, 2, 4);
 		Assert.Equal(text, new Scene(2).Briefing.des_text.text);
 	}
