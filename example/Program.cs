@@ -35,9 +35,9 @@ public class Scene
 	static readonly string[] weapons = { "AK47", "M1911", "MP5", "M4", "Sniper", "Katana" };
 
 	public readonly GameObject Root = new GameObject();
-	public readonly Image[] Buttons = new Image[4];
-	public readonly GameObject[] Previews = new GameObject[4];
-	public readonly GameObject[] Icons = new GameObject[6];
+	public readonly Image[] Buttons = new Image[maps.Length];
+	public readonly GameObject[] Previews = new GameObject[maps.Length];
+	public readonly GameObject[] Icons = new GameObject[weapons.Length];
 	public MapSelection Map;
 	public MissionSelect Mode;
 	public MissionObjective Briefing;
@@ -61,7 +61,7 @@ public class Scene
 			Map = Root.AddComponent<MapSelection>();
 			Map.highlighted = new Color { g = 1, a = 1 };
 			Map.normal = new Color { r = 1, g = 1, b = 1, a = 1 };
-			for (int i = 0; i < 4; i++)
+			for (int i = 0; i < maps.Length; i++)
 			{
 				Buttons[i] = Add<Image>();
 				Previews[i] = new GameObject();
