@@ -1,4 +1,4 @@
-// The start: a console host that does the Unity engine's part for the game's scripts. It builds each
+// A console host that does the Unity engine's part for the game's scripts. It builds each
 // level's objects as its scene would, sends Start, runs a frame after each input line and prints
 // what the screen shows. Arguments: ENEMIES BOMBS HOSTAGES MINUTES (a missing one is 0).
 using System;
